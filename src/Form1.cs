@@ -76,7 +76,7 @@ namespace WindowsApplication1
 				My.MyProject.Forms.Form2.Label3.Text = Strings.Right(lastf, lastf.Length - My.MyProject.Forms.Form3.TextBox1.Text.Length - 1);
 			}
 
-			if (!scanned | files.Count == 0) {
+			if (!scanned || files.Count == 0) {
 				fel("No supported pictures in directory");
 				skip = false;
 				return;
@@ -87,7 +87,7 @@ namespace WindowsApplication1
 
 			double p;
 			int antal, index;
-			string filename;
+			string filename = "";
 			int test;
 
 
