@@ -343,6 +343,10 @@ namespace WindowsApplication1
 			this.Button3.Size = new System.Drawing.Size(75, 25);
 			this.Button3.Text = "Exit";
 			//
+			//ToolTip1
+			//
+			this.ToolTip1.ShowAlways = true;
+			//
 			//Form3
 			//
 			this.ClientSize = new System.Drawing.Size(512, 572);

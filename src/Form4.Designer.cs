@@ -34,7 +34,7 @@ namespace WindowsApplication1
 			//Label1
 			//
 			this.Label1.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.Label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F);
+			this.Label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F);
 			this.Label1.ForeColor = System.Drawing.Color.FromArgb(192, 192, 0);
 			this.Label1.Name = "Label1";
 			this.Label1.Text = "00:00";
@@ -47,7 +47,7 @@ namespace WindowsApplication1
 			//Form4
 			//
 			this.BackColor = System.Drawing.Color.Black;
-			this.ClientSize = new System.Drawing.Size(70, 28);
+			this.ClientSize = new System.Drawing.Size(80, 30);
 			this.Controls.Add(this.Label1);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
 			this.Name = "Form4";
