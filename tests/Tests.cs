@@ -154,9 +154,11 @@ namespace Tests
 		{
 			File.WriteAllText(Settings, "15\n" + pics);
 			string program = Path.Combine(My.Application.Info.DirectoryPath, "WindowsApplication1");
-			ProcessStartInfo start = new ProcessStartInfo(program, program + ".exe") { UseShellExecute = false, WorkingDirectory = pics };
+			ProcessStartInfo start = new ProcessStartInfo(program, program + ".exe") { UseShellExecute = false };
+			// Form1_Load moves from here into the program's folder once it has looked for another copy.
+			Directory.SetCurrentDirectory(pics);
 			Process first = Process.Start(start);
-			// Form1_Load moves into the program's folder once it has looked for another copy.
+			Directory.SetCurrentDirectory(My.Application.Info.DirectoryPath);
 			for (int i = 0; i < 80 && !File.Exists("/proc/" + first.Id + "/cwd/WindowsApplication1.exe"); i++) {
 				Thread.Sleep(250);
 			}
