@@ -70,9 +70,10 @@ namespace WindowsApplication1
 		{
 
 			My.MyProject.Forms.Form2.Hide();
-			if ((lastf ?? "") != (("") ?? "")) {
+			if (lastf.StartsWith(My.MyProject.Forms.Form3.TextBox1.Text)) {
 				// Removes the picture folder and the following separator from the path, leaving
-				// the path relative to the chosen folder.
+				// the path relative to the chosen folder. A previous file from a folder chosen
+				// before is left out.
 				My.MyProject.Forms.Form2.Label3.Text = Strings.Right(lastf, lastf.Length - My.MyProject.Forms.Form3.TextBox1.Text.Length - 1);
 			}
 

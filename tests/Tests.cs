@@ -323,10 +323,13 @@ namespace Tests
 			Assert.AreEqual(0.8, form.Opacity, 0.001);
 			Assert.IsFalse(names.Visible);
 
-			// Without fading the picture shows at once.
+			// Without fading the picture shows at once, also from a folder with a longer name.
+			Picture("a longer name/c.png");
 			My.Forms.Form3.CheckBox11.Checked = false;
+			My.Forms.Form3.TextBox1.Text = pics + "/a longer name";
+			form.scandir();
 			form.scaleit();
-			Assert.AreEqual(0.8, form.Opacity, 0.001);
+			Assert.AreEqual(new object[] { 0.8, "c.png" }, new object[] { Math.Round(form.Opacity, 3), names.Label1.Text });
 		}
 
 		[Test]
