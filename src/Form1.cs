@@ -226,7 +226,7 @@ namespace WindowsApplication1
 				Left = My.MyProject.Computer.Screen.WorkingArea.Left;
 				// Places the clock form at the right edge of the slideshow form, level with its
 				// top.
-				My.MyProject.Forms.Form4.Left = Width - Left - My.MyProject.Forms.Form4.Width;
+				My.MyProject.Forms.Form4.Left = Left + Width - My.MyProject.Forms.Form4.Width;
 				My.MyProject.Forms.Form4.Top = Top;
 
 				// Width follows the image aspect ratio p. For a 3:2 picture with test = 1242, the
