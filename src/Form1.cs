@@ -341,7 +341,7 @@ namespace WindowsApplication1
 				pattern = pattern + "|*.bmp";
 			}
 			// Drops the leading '|' added before the first pattern.
-			if ((pattern ?? "") != (("") ?? "")) {
+			if (pattern != "") {
 				pattern = Strings.Right(pattern, pattern.Length - 1);
 			}
 
@@ -421,11 +421,11 @@ namespace WindowsApplication1
 					My.MyProject.Forms.Form3.TrackBar1.Value = Convert.ToInt32(Math.Round(Conversion.Val(settings[0])));
 				}
 				//path
-				if ((settings[1] ?? "") != (("") ?? "")) {
+				if (settings[1] != "") {
 					My.MyProject.Forms.Form3.TextBox1.Text = settings[1];
 				}
 				//abot +
-				if ((settings[2] ?? "") != (("") ?? "")) {
+				if (settings[2] != "") {
 					My.MyProject.Forms.Form3.TextBox2.Text = settings[2];
 				}
 				//picture interval
@@ -433,11 +433,11 @@ namespace WindowsApplication1
 					My.MyProject.Forms.Form3.TrackBar2.Value = Convert.ToInt32(Math.Round(Conversion.Val(settings[3])));
 				}
 				//percent of screen
-				if ((settings[4] ?? "") != (("") ?? "")) {
+				if (settings[4] != "") {
 					My.MyProject.Forms.Form3.TextBox3.Text = settings[4];
 				}
 				//filetypes
-				if ((settings[5] ?? "") != (("") ?? "")) {
+				if (settings[5] != "") {
 					pattern = settings[5];
 				}
 				//eff
@@ -448,15 +448,15 @@ namespace WindowsApplication1
 
 
 				//topline-notopline
-				if ((settings[7].ToLower() ?? "") == ("notopline" ?? "")) {
+				if (settings[7].ToLower() == "notopline") {
 					My.MyProject.Forms.Form3.CheckBox1.Checked = false;
 				}
 				//clock noclock
-				if ((settings[8].ToLower() ?? "") == ("clock" ?? "")) {
+				if (settings[8].ToLower() == "clock") {
 					My.MyProject.Forms.Form3.CheckBox7.Checked = true;
 				}
 				//halt
-				if ((settings[9].ToLower() ?? "") == ("halt" ?? "")) {
+				if (settings[9].ToLower() == "halt") {
 					My.MyProject.Forms.Form3.CheckBox8.Checked = true;
 				}
 
@@ -467,23 +467,23 @@ namespace WindowsApplication1
 					My.MyProject.Forms.Form3.TrackBar4.Value = Convert.ToInt32(Math.Round(Conversion.Val(settings[10])));
 				}
 				//skip small
-				if ((settings[11].ToLower() ?? "") == ("noskipsmall" ?? "")) {
+				if (settings[11].ToLower() == "noskipsmall") {
 					My.MyProject.Forms.Form3.CheckBox10.Checked = false;
 				}
 
 				//min size
-				if ((settings[12] ?? "") != (("") ?? "")) {
+				if (settings[12] != "") {
 					My.MyProject.Forms.Form3.TextBox4.Text = settings[12];
 				}
 
 				//Show Filenames
-				if ((settings[13].ToLower() ?? "") == ("nofilenames" ?? "")) {
+				if (settings[13].ToLower() == "nofilenames") {
 					My.MyProject.Forms.Form3.CheckBox12.Checked = false;
 				}
 
 
 				//fading
-				if ((settings[14].ToLower() ?? "") == ("nofading" ?? "")) {
+				if (settings[14].ToLower() == "nofading") {
 					My.MyProject.Forms.Form3.CheckBox11.Checked = false;
 				}
 
@@ -493,7 +493,7 @@ namespace WindowsApplication1
 				}
 
 				//Optimize CPU
-				if ((settings[16].ToLower() ?? "") == ("cpu" ?? "")) {
+				if (settings[16].ToLower() == "cpu") {
 					My.MyProject.Forms.Form3.CheckBox13.Checked = true;
 				}
 
@@ -514,7 +514,7 @@ namespace WindowsApplication1
 			initial = getsettings();
 
 
-			if (My.MyProject.Computer.FileSystem.DirectoryExists(My.MyProject.Forms.Form3.TextBox1.Text) == false | ((My.MyProject.Forms.Form3.TextBox1.Text ?? "") == (("") ?? ""))) {
+			if (My.MyProject.Computer.FileSystem.DirectoryExists(My.MyProject.Forms.Form3.TextBox1.Text) == false | (My.MyProject.Forms.Form3.TextBox1.Text == "")) {
 				fel("Please set picture directory");
 			}
 
@@ -671,7 +671,7 @@ namespace WindowsApplication1
 			Timer3.Enabled = false;
 
 			string currentsetting = getsettings();
-			if ((currentsetting ?? "") != (initial ?? "")) {
+			if (currentsetting != initial) {
 
 				try {
 					My.MyProject.Computer.FileSystem.WriteAllText(My.MyProject.Application.Info.DirectoryPath + "\\wakeup_settings", currentsetting, false);
