@@ -5,7 +5,6 @@ namespace WindowsApplication1
 	using System;
 	using System.Diagnostics;
 	using System.Drawing;
-	using System.Runtime.CompilerServices;
 	using System.Runtime.InteropServices;
 	using System.Windows.Forms;
 
@@ -63,7 +62,7 @@ namespace WindowsApplication1
 				awake = true;
 
 			}
-			Interaction.MsgBox(RuntimeHelpers.GetObjectValue(mess), MsgBoxStyle.OkOnly, null);
+			Interaction.MsgBox(mess, MsgBoxStyle.OkOnly, null);
 		}
 
 		public void scaleit()
@@ -120,7 +119,7 @@ namespace WindowsApplication1
 					// Rnd() * Count is rounded, so it can land on Count itself. With 10 files and
 					// Rnd() = 0.97, 9.7 rounds to 10 and is clamped to 9. The last index is
 					// therefore picked a little more often than the others.
-					index = Convert.ToInt32(Math.Round(Convert.ToDouble(VBMath.Rnd() * files.Count)));
+					index = Convert.ToInt32(Math.Round(VBMath.Rnd() * files.Count));
 					if (index > files.Count - 1) {
 						index = files.Count - 1;
 					}
@@ -287,7 +286,7 @@ namespace WindowsApplication1
 					fel("No picture formats selected.");
 					return;
 				}
-				string[] p = pattern.Split(Conversions.ToChar("|"));
+				string[] p = pattern.Split('|');
 				try {
 
 
@@ -415,7 +414,7 @@ namespace WindowsApplication1
 				// The settings file holds one value per line, in the same order that getsettings
 				// writes them. A short or missing file throws at the first absent index. Values
 				// read before that are kept, and the defaults set above remain for the rest.
-				string[] settings = My.MyProject.Computer.FileSystem.ReadAllText(My.MyProject.Application.Info.DirectoryPath + "\\wakeup_settings").Split(Conversions.ToChar("\n"));
+				string[] settings = My.MyProject.Computer.FileSystem.ReadAllText(My.MyProject.Application.Info.DirectoryPath + "\\wakeup_settings").Split('\n');
 				//timer interval
 				if (Conversion.Val(settings[0]) >= My.MyProject.Forms.Form3.TrackBar1.Minimum & Conversion.Val(settings[0]) <= My.MyProject.Forms.Form3.TrackBar1.Maximum) {
 					My.MyProject.Forms.Form3.TrackBar1.Value = Convert.ToInt32(Math.Round(Conversion.Val(settings[0])));
@@ -786,7 +785,7 @@ namespace WindowsApplication1
 			cpuload = cpumeter.NextValue();
 			// The counter value covers the time since the previous sample, which is the 30-second
 			// timer interval.
-			My.MyProject.Forms.Form3.ToolTip1.SetToolTip(My.MyProject.Forms.Form3.Label12, "The cpu load for the last" + "\n" + "30 seconds was: " + cpuload + " %");
+			My.MyProject.Forms.Form3.ToolTip1.SetToolTip(My.MyProject.Forms.Form3.Label12, "The cpu load for the last\n30 seconds was: " + cpuload + " %");
 		}
 
 		public Form1()
