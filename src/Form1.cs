@@ -151,8 +151,7 @@ namespace WindowsApplication1
 							skip = false;
 							return;
 						}
-						var loopTo = visade.Length - 1;
-						for (test = 0; test <= loopTo; test++) {
+						for (test = 0; test < visade.Length; test++) {
 							visade[test] = false;
 						}
 						first = true;
@@ -304,10 +303,9 @@ namespace WindowsApplication1
 				My.MyProject.Forms.Form3.Label6.Text = "(" + files.Count + " pictures)";
 				// One shown-flag per file, all cleared. The array must match files.Count, because
 				// indexes into both are shared.
-				visade = new bool[files.Count - 1 + 1];
+				visade = new bool[files.Count];
 				int test;
-				var loopTo = visade.Length - 1;
-				for (test = 0; test <= loopTo; test++) {
+				for (test = 0; test < visade.Length; test++) {
 					visade[test] = false;
 				}
 				scanned = true;
@@ -803,7 +801,7 @@ namespace WindowsApplication1
 			awake = true;
 			antalvisade = 0.0;
 			count = 0;
-			visade = new bool[10 + 1];
+			visade = new bool[11];
 			plii = new LASTINPUTINFO();
 			up = true;
 			lastf = "";
