@@ -10,7 +10,7 @@ namespace WindowsApplication1
 
 	public partial class Form1
 	{
-		private global::System.Diagnostics.PerformanceCounter cpumeter;
+		private PerformanceCounter cpumeter;
 
 		private float cpuload;
 
@@ -30,7 +30,7 @@ namespace WindowsApplication1
 		int count;
 
 		public string pattern;
-		private System.Drawing.Image im;
+		private Image im;
 		private Image defim;
 		private bool[] visade;
 		private LASTINPUTINFO plii;
@@ -392,7 +392,7 @@ namespace WindowsApplication1
 			// Put the size of the structure into cbSize
 			plii.dwTime = 0;
 
-			Microsoft.VisualBasic.VBMath.Randomize();
+			VBMath.Randomize();
 			My.MyProject.Forms.Form3.TextBox2.Text = "40";
 			My.MyProject.Forms.Form3.TextBox3.Text = "115";
 			getpattern();
